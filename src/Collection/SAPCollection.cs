@@ -60,15 +60,13 @@ namespace Common.Collection {
         /// </summary>
         public void Remove(SAPObject item) {
             if (dictionary.Keys.Contains(item.SAPType)) {
-                Dictionary<string, SAPObject> _item = dictionary[item.SAPType];
-                _item.Remove(item.TechnicalName);
+                dictionary[item.SAPType].Remove(item.TechnicalName);
             }
         }
 
         public bool Contains(SAPObject item) {
             if (dictionary.Keys.Contains(item.SAPType)) {
-                Dictionary<string, SAPObject> _item = dictionary[item.SAPType];
-                return _item.ContainsKey(item.TechnicalName);
+                return dictionary[item.SAPType].ContainsKey(item.TechnicalName);
             }
             else
                 return false;
@@ -80,8 +78,7 @@ namespace Common.Collection {
         /// </summary>
         public bool Contains(string _namespace, string technicalName) {
             if (dictionary.Keys.Contains(_namespace)) {
-                Dictionary<string, SAPObject> _item = dictionary[_namespace];
-                return _item.ContainsKey(technicalName);
+                return dictionary[_namespace].ContainsKey(technicalName);
             }
             else
                 return false;
@@ -165,8 +162,7 @@ namespace Common.Collection {
         /// give the same match.
         /// </summary>
         public SAPObject GetItem(string _namespace, string technicalName) {
-            SAPObject[] items = this.GetItems(_namespace);
-            foreach (SAPObject item in items)
+            foreach (SAPObject item in this.GetItems(_namespace))
                 if (item.TechnicalName.Equals(technicalName) )
                     return item;
             return null;
