@@ -20,19 +20,19 @@ namespace Common.Collection {
         }
 
         public void Add(SAPObject item) {
-            Dictionary<string, SAPObject> _item;
+            Dictionary<string, SAPObject> items;
 
             if (dictionary.Keys.Contains(item.SAPType))
-                _item = dictionary[item.SAPType];
+                items = dictionary[item.SAPType];
             else
-                _item = new Dictionary<string, SAPObject>();
+                items = new Dictionary<string, SAPObject>();
 
             // A second object with the same type and name replaces the first rather than throwing;
             // the last added wins.
-            _item[item.TechnicalName] = item;
+            items[item.TechnicalName] = item;
             // Reassigning is needed only for a new inner dictionary; for an existing one it stores
             // the same reference again.
-            dictionary[item.SAPType] = _item;
+            dictionary[item.SAPType] = items;
         }
 
         public void AddRange(SAPObject[] items) {
@@ -173,14 +173,14 @@ namespace Common.Collection {
         /// item, and the first item in dictionary order that matches either form is returned.
         /// </summary>
         public SAPObject GetItem(string technicalName, bool ignoreLeading8) {
-            List<string> _technicalName = new List<string>(){technicalName};
+            List<string> technicalNames = new List<string>(){technicalName};
 
             // A name of just "8" adds an empty string as the second candidate.
             if (ignoreLeading8 && technicalName.StartsWith("8") )
-                _technicalName.Add( technicalName.Substring(1, technicalName.Length - 1));
+                technicalNames.Add( technicalName.Substring(1, technicalName.Length - 1));
             
             foreach (SAPObject item in this.GetItems())
-                foreach(string s in _technicalName)
+                foreach(string s in technicalNames)
                     if (item.TechnicalName.Equals(s))
                         return item;
             return null;
